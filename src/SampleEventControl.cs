@@ -69,17 +69,17 @@ namespace Interval.Examples.ServerControls {
         }
         
         protected override void RenderContents(HtmlTextWriter writer) {
-            writer.AddAttribute(HtmlTextWriterAttribute.Valign, "text");
-            writer.AddAttribute(HtmlTextWriterAttribute.Nowrap, UniqueID);
-            writer.AddAttribute(HtmlTextWriterAttribute.Width, TextBoxText);
+            writer.AddAttribute(HtmlTextWriterAttribute.Type, "text");
+            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+            writer.AddAttribute(HtmlTextWriterAttribute.Value, TextBoxText);
             writer.RenderBeginTag(HtmlTextWriterTag.Input) ;
             writer.RenderEndTag() ;
 
             writer.WriteFullBeginTag("br/");
             writer.WriteFullBeginTag("br/");
 
-            writer.AddAttribute(HtmlTextWriterAttribute.ReadOnly, Page.GetPostBackEventReference(this));
-            writer.AddAttribute(HtmlTextWriterAttribute.Nowrap, UniqueID + "_button");
+            writer.AddAttribute(HtmlTextWriterAttribute.Onclick, Page.GetPostBackEventReference(this));
+            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID + "_button");
             writer.RenderBeginTag(HtmlTextWriterTag.Button);
             writer.Write(Text);
             writer.RenderEndTag();

@@ -19,7 +19,6 @@ namespace Interval.Examples.ServerControls {
         public event EventHandler Change;
         
         [
-        
         Bindable(true),
         Category("Appearance"),
         DefaultValue("")
@@ -27,7 +26,7 @@ namespace Interval.Examples.ServerControls {
         public string TextBoxText {
             get {
                 string textBoxText = (string) ViewState["textBoxText"];
-                return ((textBoxText == null)) ? String.Empty : textBoxText;
+                return (textBoxText == null) ? String.Empty : textBoxText;
             }
             set {
                 ViewState["textBoxText"] = value;
